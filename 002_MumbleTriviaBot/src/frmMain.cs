@@ -1,5 +1,3 @@
-using MumbleSharp.Audio.Codecs;
-using MumbleSharp.Audio.Codecs.CELT;
 using MumbleTriviaBot.Core;
 using MumbleTriviaBot.Data;
 using MumbleTriviaBot.Data.Files;
@@ -156,7 +154,7 @@ namespace MumbleTriviaBot
 
         private void CheckForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            UpdateManager.CheckForUpdates(msgLatest_version: false);
+            UpdateManager.CheckForUpdates(silent: false);
         }
 
         #endregion
@@ -417,7 +415,7 @@ namespace MumbleTriviaBot
         private void srpskiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Storage.Localization.CurrentLanguage = Storage.Localization.GetSerbianLanguage();
-            Storage.Localization.SerializeCurrentLangFile(Serbian: false);
+            Storage.Localization.SerializeCurrentLangFile(Replace: false);
         }
 
         private void replaceBothToolStripMenuItem_Click(object sender, EventArgs e)

@@ -122,7 +122,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
                     Question newQ = new Question()
                     {
                         Content = item.question,
-                        Type = Question.QuestionType.BasicABCD,
+                        Type = Question.QuestionType.MultipleChoice,
                     };
 
                     newQ.Answers.Add(new Answer()

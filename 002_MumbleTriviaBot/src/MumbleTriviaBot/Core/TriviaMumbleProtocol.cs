@@ -2,8 +2,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using MumbleProto;
 using MumbleSharp;
-using MumbleSharp.Audio;
-using MumbleSharp.Audio.Codecs;
 using MumbleSharp.Model;
 using System.Threading;
 

@@ -5,7 +5,7 @@ using MumbleTriviaBot.Data;
 using System.IO;
 using System.Xml.Serialization;
 using MumbleTriviaBot.Forms.TriviaEditor;
-using MumbleTriviaBot.Core.Storage;
+using static MumbleTriviaBot.Core.Storage;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.Drawing;

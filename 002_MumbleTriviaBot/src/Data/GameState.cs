@@ -1,0 +1,13 @@
+namespace MumbleTriviaBot.Data
+{
+    public enum GameState
+    {
+        None,
+        Idle,
+        ChoosingTrivia,
+        PrintingTextBetweenInput,
+        WaitingForTriviaAnswer,
+        WaitingForNewGameConfirmation,
+        WaitingForGameEndConfirmation
+    }
+}
