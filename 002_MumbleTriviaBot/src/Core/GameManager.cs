@@ -388,7 +388,7 @@ namespace MumbleTriviaBot.Core
                     var foundAnswer = ProximityAnswers.OrderBy(x => Math.Abs(correctNumber - x.Item1)).First();
 
                     Print("Correct Answer was :" + lastQuestion.Answers[0].Content);
-                    ProcessAnswerScore(true, foundAnswer.Item2);
+                    ProcessAnswerScore(true, foundAnswer.Item2, 1);
                 }
                 else
                 {

@@ -184,6 +184,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             try
             {
                 GetServiceStatus();
+                if (Storage.OpenTriviaDB_SessionToken == "") RequestToken();
                 cbCategory.SelectedIndex = 0;
                 cbDifficulty.SelectedIndex = 0;
             }

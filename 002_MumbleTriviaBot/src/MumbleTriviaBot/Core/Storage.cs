@@ -15,7 +15,7 @@ namespace MumbleTriviaBot.Core
             if (!Directory.Exists(Application.StartupPath + "/Logs/")) { Directory.CreateDirectory(Application.StartupPath + "/Logs/"); }
             string log = "";
 
-            log += DateTime.Now.ToString() + " " + msg;
+            log += DateTime.Now.ToString() + " " + msg + Environment.NewLine;
 
             File.AppendAllText(Application.StartupPath + "/Logs/ApplicationLog.txt", log);
         }
