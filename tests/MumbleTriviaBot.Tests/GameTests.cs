@@ -1,0 +1,167 @@
+using MumbleTriviaBot.Core;
+using MumbleTriviaBot.Core.Encryption;
+using MumbleTriviaBot.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MumbleTriviaBot.Tests
+{
+    public class GameTests
+    {
+        static TriviaLibrary Capitals() =>
+            UI.Library("Capitals", Question.QuestionType.MultipleChoice, "Which is the capital of France?", "Paris", "Rome");
+
+        [Fact]
+        public void Bot_connects_and_plays_a_multiple_choice_game_in_its_channel()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                UI.PumpUntil(() => UI.Field<Label>(s.Main, "lblConnectedTo").ForeColor == System.Drawing.Color.DarkGreen);
+                Assert.Equal("Connected to : Test", UI.Field<Label>(s.Main, "lblConnectedTo").Text);
+                Assert.True(UI.Field<TextBox>(s.Main, "tbAdminCMD").Enabled);
+
+                s.Say("/help", "!Start - Starts a new game");
+                s.Say("!start", "0. Capitals");
+                s.Say("0", "2. Rome");
+                Assert.Contains("Which is the capital of France?", s.Player.Heard);
+                s.Say("2", "Bummer player That answer is not correct!");
+                s.Say("1", "You can start a new game using !start");
+                Assert.Contains("That answer is correct, player!", s.Player.Heard);
+                s.Say("!scores", "player : 1");
+                s.Say("!serverscores", "player : 1");
+                Assert.Contains("[User] player: !start", UI.Field<TextBox>(s.Main, "tbOutputLog").Text);
+            }
+            Storage.LoadLocalStorage();
+            Assert.Equal(1, Storage.Servers[0].ServerScores.Single(x => x.UserName == "player").Score);
+        }
+
+        [Fact]
+        public void Admin_command_box_runs_commands_as_BotAdmin()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                s.Admin("/about", "Mumble Trivia Bot " + Program.VERSION);
+                Assert.Contains("Bot Admin : /about", s.Player.Heard);
+            }
+        }
+
+        [Fact]
+        public void A_literal_answer_is_matched_whatever_its_case()
+        {
+            using (var s = new BotSession(UI.Library("Words", Question.QuestionType.LiteralStringAnswer, "Say hello in English", "Hello")))
+            {
+                s.Say("!start", "0. Words");
+                s.Say("0", "Say hello in English");
+                s.Say("bonjour", "Bummer player");
+                s.Say("HELLO", "You can start a new game using !start");
+                Assert.Contains("That answer is correct, player!", s.Player.Heard);
+            }
+        }
+
+        [Fact]
+        public void The_closest_number_wins_a_proximity_question_after_the_countdown()
+        {
+            using (var s = new BotSession(UI.Library("Numbers", Question.QuestionType.ProximityAnswer, "How many keys has a piano?", "88")))
+            {
+                s.Say("!start", "0. Numbers");
+                s.Say("0", "How many keys has a piano?");
+                s.Player.Say("80");
+                s.Admin("100", "Correct Answer was :88");
+                s.Hears("You can start a new game using !start");
+                Assert.Contains("That answer is correct, player!", s.Player.Heard);
+                s.Say("!scores", "player : 1");
+            }
+        }
+
+        [Fact]
+        public void Stop_asks_first_then_No_keeps_the_game_and_Yes_ends_it()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                s.Say("!start", "0. Capitals");
+                s.Say("0", "2. Rome");
+                s.Say("!stop", "This will stop the current game. Are you sure?");
+                s.Admin("!no", "Bot Admin : !no");
+                s.Say("2", "Bummer player");
+                s.Say("!stop", "Are you sure?");
+                s.Say("!yes", "You can start a new game using !start");
+                Assert.Contains("You've stopped the current game.", s.Player.Heard);
+            }
+        }
+
+        [Fact]
+        public void Start_during_a_game_asks_first_and_Yes_starts_anew()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                s.Say("!start", "0. Capitals");
+                s.Say("0", "2. Rome");
+                s.Say("!start", "Do you want to Start a new game?");
+                s.Say("!yes", "0. Capitals");
+                Assert.Equal(2, s.Player.Heard.Count(line => line.StartsWith("Please select an trivia library")));
+            }
+        }
+
+        [Fact]
+        public void A_library_that_is_not_offered_or_none_enabled_is_refused()
+        {
+            TriviaLibrary disabled = Capitals();
+            disabled.isEnabled = false;
+            using (var s = new BotSession(disabled, Capitals()))
+            {
+                s.Say("!start", "0. Capitals");
+                s.Say("1", "Trivia 1 doesn't exist. Please try again!");
+                s.Say("one", "We can't understand your input.");
+                Storage.TriviaLibrary.LocalLibraries[1].isEnabled = false;
+                s.Say("!start", "There are currently no Enabled Trivias.");
+            }
+        }
+
+        [Fact]
+        public void Without_waiting_for_the_right_answer_a_wrong_one_shows_it_and_moves_on()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                Storage.Config.WaitForCorrectAnswer = false;
+                Storage.Config.ShowCorrectAnswer = true;
+                s.Say("!start", "0. Capitals");
+                s.Say("0", "2. Rome");
+                s.Say("2", "The correct answer was : Paris");
+                s.Hears("You can start a new game using !start");
+                Assert.Contains("It looks like you've reached end of our trivia! Congratulations!", s.Player.Heard);
+            }
+        }
+
+        [Fact]
+        public void A_refused_login_shows_the_server_reason_and_logs_it()
+        {
+            UI.FreshStorage();
+            Storage.Servers.Add(new ServerInfo { ServerLabel = "Test", Address = "127.0.0.1", Port = Services.MumblePort, Username = "TriviaBot", Password = StringCipher.Encrypt("wrong", Services.Passphrase) });
+            frmMain main = UI.ShowMain();
+            UI.Field<ComboBox>(main, "cbServers").SelectedIndex = 0;
+            string shown = null;
+            UI.OnNextMessageBox(text => shown = text);
+            UI.Click(main, "btnConnect");
+
+            Assert.Contains("Invalid server password", shown);
+            Assert.EndsWith("MainForm::Connect() Invalid server password", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
+            Assert.False(UI.Field<TextBox>(main, "tbAdminCMD").Enabled);
+            main.Close();
+        }
+
+        [Fact]
+        public void Connect_with_no_server_picked_asks_for_one()
+        {
+            UI.FreshStorage();
+            frmMain main = UI.ShowMain();
+            string shown = null;
+            UI.OnNextMessageBox(text => shown = text);
+            UI.Click(main, "btnConnect");
+
+            Assert.Equal(Storage.Localization.CurrentLanguage.frmMain_msg_NoServerIsSelected, shown);
+            main.Close();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, starts a Mumble server (murmurd) and the Open Trivia DB stand-in
+# on loopback, and runs all tests with the xunit console runner under Mono and Xvfb.
+# Usage (from anywhere): bash tests/run.sh [xunit.console options, e.g. -method "*Literal*"]
+set -euo pipefail
+root="$(cd "$(dirname "$0")/.." && pwd)"
+cd "$root"
+
+dotnet build tests/MumbleTriviaBot.Tests -c Release -nologo -v q
+out="$root/tests/MumbleTriviaBot.Tests/bin/Release/net48"
+packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
+# The runner beside the tests, so that Application.StartupPath (where the program keeps its files) is the test folder.
+cp "$packages/xunit.runner.console/2.9.3/tools/net472/"* "$out/"
+
+work="$(mktemp -d)"
+chmod 777 "$work"  # murmurd started as root runs as the user mumble-server
+cat > "$work/murmur.ini" <<INI
+database=$work/murmur.sqlite
+host=127.0.0.1
+port=64740
+serverpassword=trivia
+messagelimit=100
+messageburst=100
+autobanAttempts=0
+logfile=$work/murmur.log
+INI
+murmurd -ini "$work/murmur.ini" -fg > "$work/murmurd.out" 2>&1 &
+murmur=$!
+python3 stubs/opentdb/opentdb.py --port 8081 > "$work/opentdb.log" 2>&1 &
+opentdb=$!
+trap 'kill $murmur $opentdb 2>/dev/null; rm -rf "$work"' EXIT
+
+for port in 64740 8081; do
+  for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
+done
+
+cd "$out"
+xvfb-run -a mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"
