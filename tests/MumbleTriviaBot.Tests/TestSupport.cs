@@ -53,8 +53,13 @@ namespace MumbleTriviaBot.Tests
             return main;
         }
 
-        public static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        public static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
 
         public static void Click(object owner, string name)
         {
@@ -63,11 +68,16 @@ namespace MumbleTriviaBot.Tests
             else ((ToolStripItem)item).PerformClick();
         }
 
-        public static void Call(object owner, string method, params object[] args) =>
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        public static void Call(object owner, string method, params object[] args)
+        {
+            Type type = owner.GetType();
+            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
 
         /// <summary>Runs act on the next shown form that matches, from inside the modal loop that shows it.</summary>
-        public static void OnNextForm<T>(Action<T> act, Func<T, bool> match = null) where T : Form
+        public static System.Windows.Forms.Timer OnNextForm<T>(Action<T> act, Func<T, bool> match = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -79,10 +89,11 @@ namespace MumbleTriviaBot.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Answers the next message box with its "OkClick", "YesClick" or "NoClick" and hands on its text.</summary>
-        public static void OnNextMessageBox(Action<string> seen, string answer = "OkClick") =>
+        public static System.Windows.Forms.Timer OnNextMessageBox(Action<string> seen, string answer = "OkClick") =>
             OnNextForm<Form>(box =>
             {
                 seen(Field<string>(box, "msgbox_text"));
@@ -90,7 +101,7 @@ namespace MumbleTriviaBot.Tests
             }, f => f.GetType().Name == "MessageBoxForm");
 
         /// <summary>Fills in the next open or save file dialog with the path and confirms it.</summary>
-        public static void OnNextFileDialog(string path) =>
+        public static System.Windows.Forms.Timer OnNextFileDialog(string path) =>
             OnNextForm<Form>(form =>
             {
                 object dialog = Field<object>(form, "owner");

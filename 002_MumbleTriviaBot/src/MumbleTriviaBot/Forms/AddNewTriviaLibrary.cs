@@ -49,6 +49,9 @@ namespace MumbleTriviaBot.Forms
         /// </summary>
         private void UpdateUIControls(int controlID = -1)
         {
+            // Mono keeps a list's old binding position after items are removed from it; a new BindingContext binds afresh.
+            lbQuestionsDB.BindingContext = lbAnswersDB.BindingContext = new BindingContext();
+
             if (controlID == -1)
             {
                 // Update All
