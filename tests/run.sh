@@ -35,4 +35,5 @@ for port in 64740 8081; do
 done
 
 cd "$out"
-xvfb-run -a mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"
+# A window manager, so that windows can be minimized.
+xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & exec mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"' tests "$@"

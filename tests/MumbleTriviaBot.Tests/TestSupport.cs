@@ -35,6 +35,12 @@ namespace MumbleTriviaBot.Tests
         /// <summary>Starts the program's storage afresh in the test folder, as Program.Main does, with quick game settings.</summary>
         public static void FreshStorage()
         {
+            // Mono hands an Application.Exit to the next modal loop of every thread that used forms: a throwaway one takes it.
+            var sink = new Form();
+            System.Windows.Forms.Timer close = OnNextForm<Form>(form => form.Close(), form => form == sink);
+            sink.ShowDialog();
+            close.Dispose();
+
             foreach (string file in new[] { "servers.xml", "LocalTrivias.db", "config.cfg" })
                 File.Delete(Path.Combine(Dir, file));
             Storage.OpenTriviaDB_SessionToken = "";
