@@ -36,4 +36,8 @@ done
 
 cd "$out"
 # A window manager, so that windows can be minimized.
-xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & exec mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"' tests "$@"
+status=0
+xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & exec mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"' tests "$@" | tee "$work/xunit.out" || status=$?
+read -r total errors failed skipped < <(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$work/xunit.out") || true
+echo "$((${total:-0} - ${errors:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${errors:-0} + ${failed:-0})) failed"
+exit $status
