@@ -82,7 +82,6 @@ namespace MumbleTriviaBot
             {
                 try
                 {
-                    Client = new MumbleClient(gameManager);
                     ServerInfo srvInf = Storage.Servers[srvIndex];
                     Client.Connect(srvInf);
 

@@ -1,6 +1,7 @@
 using MumbleTriviaBot.Core;
 using MumbleTriviaBot.Core.Encryption;
 using MumbleTriviaBot.Data;
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -135,20 +136,24 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void A_refused_login_shows_the_server_reason_and_logs_it()
+        public void A_refused_login_shows_the_server_reason_logs_it_and_leaves_no_bot_behind()
         {
-            UI.FreshStorage();
-            Storage.Servers.Add(new ServerInfo { ServerLabel = "Test", Address = "127.0.0.1", Port = Services.MumblePort, Username = "TriviaBot", Password = StringCipher.Encrypt("wrong", Services.Passphrase) });
-            frmMain main = UI.ShowMain();
-            UI.Field<ComboBox>(main, "cbServers").SelectedIndex = 0;
-            string shown = null;
-            UI.OnNextMessageBox(text => shown = text);
-            UI.Click(main, "btnConnect");
+            using (var s = new BotSession(Capitals()))
+            {
+                Storage.Servers[0].Password = StringCipher.Encrypt("wrong", Services.Passphrase);
+                string shown = null;
+                UI.OnNextMessageBox(text => shown = text);
+                UI.Click(s.Main, "btnConnect");
 
-            Assert.Contains("Invalid server password", shown);
-            Assert.EndsWith("MainForm::Connect() Invalid server password", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
-            Assert.False(UI.Field<TextBox>(main, "tbAdminCMD").Enabled);
-            main.Close();
+                Assert.Contains("Invalid server password", shown);
+                Assert.EndsWith("MainForm::Connect() Invalid server password", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
+                Label status = UI.Field<Label>(s.Main, "lblConnectedTo");
+                UI.PumpUntil(() => status.Text == "Offline" && status.ForeColor == System.Drawing.Color.DarkRed);
+                s.Player.Say("/help");
+                DateTime until = DateTime.Now.AddSeconds(1);
+                UI.PumpUntil(() => DateTime.Now > until, s.Player.Process);
+                Assert.Empty(s.Player.Heard);
+            }
         }
 
         [Fact]
