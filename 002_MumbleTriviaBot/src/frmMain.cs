@@ -175,6 +175,7 @@ namespace MumbleTriviaBot
             AddNewTriviaLibrary frm = new AddNewTriviaLibrary(Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex]);
             frm.ShowDialog();
             Storage.TriviaLibrary.SaveLocalTrivia();
+            RefreshTrivias();
         }
 
         private void BtnRemoveTrivia_Click(object sender, EventArgs e)

@@ -106,7 +106,7 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void A_library_exported_to_a_file_imports_into_a_new_library()
+        public void A_library_edited_and_exported_to_a_file_imports_into_a_new_library()
         {
             UI.FreshStorage();
             Storage.TriviaLibrary.LocalLibraries.Add(UI.Library("Capitals", Question.QuestionType.MultipleChoice, "Which is the capital of France?", "Paris", "Rome"));
@@ -117,9 +117,11 @@ namespace MumbleTriviaBot.Tests
             {
                 UI.OnNextFileDialog(file);
                 UI.Click(editor, "btnExportTriviaLibrary");
+                UI.Field<TextBox>(editor, "tbTriviaName").Text = "Capitals of Europe";
                 UI.Click(editor, "btnSave");
             });
             UI.Click(main, "BtnEditTrivia");
+            Assert.Equal(new[] { "Capitals of Europe" }, UI.Field<CheckedListBox>(main, "lbTriviaLibrary").Items.Cast<string>());
             UI.OnNextForm<AddNewTriviaLibrary>(editor =>
             {
                 UI.OnNextFileDialog(file);
