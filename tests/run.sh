@@ -28,16 +28,19 @@ murmurd -ini "$work/murmur.ini" -fg > "$work/murmurd.out" 2>&1 &
 murmur=$!
 python3 stubs/opentdb/opentdb.py --port 8081 > "$work/opentdb.log" 2>&1 &
 opentdb=$!
-trap 'kill $murmur $opentdb 2>/dev/null; rm -rf "$work"' EXIT
+trap 'kill $murmur $opentdb 2>/dev/null; wait; rm -rf "$work" || true' EXIT
 
 for port in 64740 8081; do
   for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
 done
 
+# A home of its own, so that Mono's remembered file dialog folder (~/.mono) is not one of an earlier run.
+export HOME="$work/home"
+mkdir -p "$HOME/Desktop"
 cd "$out"
-# A window manager, so that windows can be minimized.
+# A window manager, so that windows can be minimized; a dialog left open by a failing test ends in the timeout.
 status=0
-xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & exec mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"' tests "$@" | tee "$work/xunit.out" || status=$?
+timeout 1800 xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & exec mono xunit.console.exe MumbleTriviaBot.Tests.dll "$@"' tests "$@" | tee "$work/xunit.out" || status=$?
 read -r total errors failed skipped < <(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$work/xunit.out") || true
 echo "$((${total:-0} - ${errors:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${errors:-0} + ${failed:-0})) failed"
 exit $status
