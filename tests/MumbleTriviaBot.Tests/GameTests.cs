@@ -27,6 +27,8 @@ namespace MumbleTriviaBot.Tests
                 s.Say("!start", "0. Capitals");
                 s.Say("0", "2. Rome");
                 Assert.Contains("Which is the capital of France?", s.Player.Heard);
+                s.Say("!repeat", "2. Rome");
+                Assert.Equal(2, s.Player.Heard.Count(line => line == "Which is the capital of France?"));
                 s.Say("2", "Bummer player That answer is not correct!");
                 s.Say("1", "You can start a new game using !start");
                 Assert.Contains("That answer is correct, player!", s.Player.Heard);
@@ -93,12 +95,13 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void Start_during_a_game_asks_first_and_Yes_starts_anew()
+        public void Start_during_a_mixed_game_asks_first_and_Yes_starts_anew()
         {
             using (var s = new BotSession(Capitals()))
             {
                 s.Say("!start", "0. Capitals");
-                s.Say("0", "2. Rome");
+                s.Say("!all", "2. Rome");
+                Assert.Contains("Mixed trivia selected.", s.Player.Heard);
                 s.Say("!start", "Do you want to Start a new game?");
                 s.Say("!yes", "0. Capitals");
                 Assert.Equal(2, s.Player.Heard.Count(line => line.StartsWith("Please select an trivia library")));
