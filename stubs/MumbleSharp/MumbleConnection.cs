@@ -53,7 +53,7 @@ namespace MumbleSharp
             State = ConnectionStates.Connected;
             new Thread(ReadPackets) { IsBackground = true }.Start();
 
-            SendControl(PacketType.Version, new MumbleProto.Version { version = 1 << 16 | 3 << 8, Release = "MumbleSharp", Os = Environment.OSVersion.Platform.ToString() });
+            SendControl(PacketType.Version, new MumbleProto.Version { version = 1 << 16 | 3 << 8, Release = "MumbleSharp" });
             var authenticate = new Authenticate { Username = username, Password = password, Opus = true };
             authenticate.Tokens.AddRange(tokens);
             SendControl(PacketType.Authenticate, authenticate);

@@ -1,10 +1,9 @@
-// Stand-in for MumbleSharp (no registry serves it): the control message type numbers of the Mumble protocol.
+// Stand-in for MumbleSharp (no registry serves it): the numbers of the Mumble control messages that the stand-in and MumbleTriviaBot send or handle.
 namespace MumbleSharp.Packets
 {
     public enum PacketType : short
     {
         Version = 0,
-        UDPTunnel = 1,
         Authenticate = 2,
         Ping = 3,
         Reject = 4,
@@ -13,11 +12,6 @@ namespace MumbleSharp.Packets
         ChannelState = 7,
         UserRemove = 8,
         UserState = 9,
-        BanList = 10,
-        TextMessage = 11,
-        PermissionDenied = 12,
-        ACL = 13,
-        QueryUsers = 14,
-        CryptSetup = 15
+        TextMessage = 11
     }
 }
