@@ -51,6 +51,19 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
+        public void Without_br_tags_the_bot_breaks_its_lines_with_new_lines()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                Storage.Config.UseBRHtmlTag = false;
+                s.Say("/help", "!Start - Starts a new game");
+                string help = s.Player.Heard.Single(line => line.Contains("!Start"));
+                Assert.DoesNotContain("<br />", help);
+                Assert.Contains(Environment.NewLine + "!Stop - Stops the current game", help);
+            }
+        }
+
+        [Fact]
         public void A_literal_answer_is_matched_whatever_its_case()
         {
             using (var s = new BotSession(UI.Library("Words", Question.QuestionType.LiteralStringAnswer, "Say hello in English", "Hello")))

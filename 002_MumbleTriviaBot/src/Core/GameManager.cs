@@ -341,9 +341,9 @@ namespace MumbleTriviaBot.Core
                   else
                   {
                     Print("That answer is correct, " + user + "! <br /> Next Question Coming right up!");
-                    if (Storage.Config.DelayAnswers)
+                    if (Storage.Config.DelayQuestions)
                     {
-                        Thread.Sleep(Storage.Config.AnswersDelayMS);
+                        Thread.Sleep(Storage.Config.QuestionsDelayMS);
                     }
                     AskNextQuestion();
                   }
@@ -536,6 +536,7 @@ namespace MumbleTriviaBot.Core
 
         private void Print(string text)
         {
+            if (!Storage.Config.UseBRHtmlTag) text = text.Replace("<br />", Environment.NewLine);
             Client.SendMessage(text);
 
             temporaryOutput.Invoke(new Action(() =>
