@@ -88,6 +88,17 @@ namespace MumbleTriviaBot.Tests
                 s.Hears("You can start a new game using !start");
                 Assert.Contains("That answer is correct, player!", s.Player.Heard);
                 s.Say("!scores", "player : 1");
+
+                // A game stopped during the countdown stays stopped.
+                Storage.Config.ProximityAnswersCountdown = 2;
+                s.Say("!start", "0. Numbers");
+                s.Say("0", "How many keys has a piano?");
+                s.Say("!stop", "Are you sure?");
+                s.Say("!yes", "You can start a new game using !start");
+                int heard = s.Player.Heard.Count;
+                DateTime until = DateTime.Now.AddSeconds(4);
+                UI.PumpUntil(() => DateTime.Now > until, s.Player.Process);
+                Assert.Equal(heard, s.Player.Heard.Count);
             }
         }
 

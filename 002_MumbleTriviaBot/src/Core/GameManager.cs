@@ -147,11 +147,13 @@ namespace MumbleTriviaBot.Core
             {
                 if (gameState == GameState.WaitingForNewGameConfirmation)
                 {
+                    CountDownTimer.Enabled = false;
                     gameState = GameState.Idle;
                     ProcessCommand("!start", "RootBotMaster");
                 }
                 else if (gameState == GameState.WaitingForGameEndConfirmation)
                 {
+                    CountDownTimer.Enabled = false;
                     EndOfTrivia(true);
                 }
             }
