@@ -174,6 +174,7 @@ namespace MumbleTriviaBot
 
             AddNewTriviaLibrary frm = new AddNewTriviaLibrary(Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex]);
             frm.ShowDialog();
+            if (frm.isValidated) Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex] = frm.currentLib;
             Storage.TriviaLibrary.SaveLocalTrivia();
             RefreshTrivias();
         }

@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Xunit;
 
 namespace MumbleTriviaBot.Tests
@@ -106,37 +107,63 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void A_library_edited_and_exported_to_a_file_imports_into_a_new_library()
+        public void A_library_exported_to_a_file_imports_with_its_name_and_description()
         {
             UI.FreshStorage();
-            Storage.TriviaLibrary.LocalLibraries.Add(UI.Library("Capitals", Question.QuestionType.MultipleChoice, "Which is the capital of France?", "Paris", "Rome"));
+            TriviaLibrary capitals = UI.Library("Capitals", Question.QuestionType.MultipleChoice, "Which is the capital of France?", "Paris", "Rome");
+            capitals.Description = "European capitals";
+            Storage.TriviaLibrary.LocalLibraries.Add(capitals);
             frmMain main = UI.ShowMain();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            UI.Field<CheckedListBox>(main, "lbTriviaLibrary").SelectedIndex = 0;
+            CheckedListBox libraries = UI.Field<CheckedListBox>(main, "lbTriviaLibrary");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"), empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            using (var stream = File.Create(empty))
+                new XmlSerializer(typeof(TriviaLibrary)).Serialize(stream, new TriviaLibrary { Name = "Empty" });
+            libraries.SelectedIndex = 0;
             UI.OnNextForm<AddNewTriviaLibrary>(editor =>
             {
                 UI.OnNextFileDialog(file);
                 UI.Click(editor, "btnExportTriviaLibrary");
                 UI.Field<TextBox>(editor, "tbTriviaName").Text = "Capitals of Europe";
+                UI.Field<TextBox>(editor, "tbTriviaDesc").Text = "";
+                UI.Field<ListBox>(editor, "lbQuestionsDB").SelectedIndex = 0;
+                UI.Click(editor, "btnRemoveQuestion");
                 UI.Click(editor, "btnSave");
             });
             UI.Click(main, "BtnEditTrivia");
-            Assert.Equal(new[] { "Capitals of Europe" }, UI.Field<CheckedListBox>(main, "lbTriviaLibrary").Items.Cast<string>());
+            Assert.Equal(new[] { "Capitals of Europe" }, libraries.Items.Cast<string>());
+
+            // Imported into the library being edited, the file's library replaces it.
+            libraries.SelectedIndex = 0;
             UI.OnNextForm<AddNewTriviaLibrary>(editor =>
             {
                 UI.OnNextFileDialog(file);
                 UI.Click(editor, "btnImportTriviaLibrary");
-                UI.Field<TextBox>(editor, "tbTriviaName").Text = "Imported";
+                UI.Click(editor, "btnSave");
+            });
+            UI.Click(main, "BtnEditTrivia");
+
+            // A file with no questions leaves none of the earlier ones in the list.
+            int listed = -1;
+            UI.OnNextForm<AddNewTriviaLibrary>(editor =>
+            {
+                UI.OnNextFileDialog(file);
+                UI.Click(editor, "btnImportTriviaLibrary");
+                UI.OnNextFileDialog(empty);
+                UI.Click(editor, "btnImportTriviaLibrary");
+                listed = UI.Field<ListBox>(editor, "lbQuestionsDB").Items.Count;
                 UI.Click(editor, "btnSave");
             });
             UI.Click(main, "btnAddNewTrivia");
             File.Delete(file);
+            File.Delete(empty);
 
+            Assert.Equal(0, listed);
             Storage.TriviaLibrary.LoadLocalTrivias();
-            TriviaLibrary imported = Storage.TriviaLibrary.LocalLibraries.Single(x => x.Name == "Imported");
-            Question question = imported.QuestionsDB.Single();
+            Assert.Equal(new[] { "Capitals European capitals", "Empty " }, Storage.TriviaLibrary.LocalLibraries.Select(x => x.Name + " " + x.Description));
+            Question question = Storage.TriviaLibrary.LocalLibraries[0].QuestionsDB.Single();
             Assert.Equal("Which is the capital of France?", question.Content);
             Assert.Equal(new[] { "Paris True", "Rome False" }, question.Answers.Select(a => a.Content + " " + a.Correct));
+            Assert.Empty(Storage.TriviaLibrary.LocalLibraries[1].QuestionsDB);
             main.Close();
         }
     }

@@ -8,7 +8,5 @@ namespace MumbleTriviaBot.Data
         public string Description;
         public bool isEnabled;
         public List<Question> QuestionsDB = new List<Question>();
-
-        public int QuestionsCount => QuestionsDB.Count;
     }
 }

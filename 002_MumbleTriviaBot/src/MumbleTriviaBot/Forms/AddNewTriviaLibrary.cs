@@ -267,9 +267,12 @@ namespace MumbleTriviaBot.Forms
                     this.currentLib = (TriviaLibrary)xmls.Deserialize(fs);
                     fs.Close();
                 }
+
+                tbTriviaName.Text = currentLib.Name;
+                tbTriviaDesc.Text = currentLib.Description;
             }
 
-            if (currentLib.QuestionsCount > 0)
+            if (File.Exists(openFile.FileName))
             {
                 UpdateUIControls();
             }
