@@ -10,11 +10,13 @@ Serves the four calls that MumbleTriviaBot's importer makes, from its own questi
   api.php?amount=N[&category=C][&difficulty=D][&token=T]
       response_code 0 with N matching questions, 1 when fewer than N match,
       3 for an unknown token, 4 when the token has been given every matching question.
+      As the service's default encoding, its texts come HTML-encoded ("Earth&#039;s", "&quot;A&quot; &amp; B").
 
 Real run (opentdb.com mapped to 127.0.0.1, a local CA trusted):  opentdb.py --port 443 --cert opentdb.pem
 Tests (plain http):                                               opentdb.py --port 8081
 """
 import argparse
+import html
 import json
 import os
 import random
@@ -56,6 +58,10 @@ def token(query):
     return {"response_code": 3, "response_message": "Token Not Found", "token": ""}
 
 
+def encode(text):
+    return html.escape(text).replace("&#x27;", "&#039;")
+
+
 def questions(query):
     amount = int(query.get("amount", "10"))
     matching = [i for i, q in enumerate(BANK["questions"])
@@ -74,10 +80,10 @@ def questions(query):
     picked = random.sample(matching, amount)
     if given is not None:
         given.update(picked)
-    return {"response_code": 0, "results": [dict(category=CATEGORY_NAMES[q["category"]], type="multiple",
-                                                 difficulty=q["difficulty"], question=q["question"],
-                                                 correct_answer=q["correct_answer"],
-                                                 incorrect_answers=q["incorrect_answers"])
+    return {"response_code": 0, "results": [dict(category=encode(CATEGORY_NAMES[q["category"]]), type="multiple",
+                                                 difficulty=q["difficulty"], question=encode(q["question"]),
+                                                 correct_answer=encode(q["correct_answer"]),
+                                                 incorrect_answers=[encode(a) for a in q["incorrect_answers"]])
                                             for q in (BANK["questions"][i] for i in picked)]}
 
 

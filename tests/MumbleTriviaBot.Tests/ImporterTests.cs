@@ -64,12 +64,12 @@ namespace MumbleTriviaBot.Tests
 
             List<Question> imported = importer.ImportedLibrary.QuestionsDB;
             var easyGeneralKnowledge = JObject.Parse(File.ReadAllText(Path.Combine(UI.Dir, "../../../../../stubs/opentdb/questions.json")))["questions"]
-                .Where(q => (int)q["category"] == 1 && (string)q["difficulty"] == "easy").Select(q => (string)q["question"]);
+                .Where(q => (int)q["category"] == 1 && (string)q["difficulty"] == "easy").Select(q => q["question"] + " " + q["correct_answer"]);
             Assert.Equal(20, imported.Count);
             Assert.Equal(10, imported.Select(q => q.Content).Distinct().Count());
             Assert.All(imported, q =>
             {
-                Assert.Contains(q.Content, easyGeneralKnowledge);
+                Assert.Contains(q.Content + " " + q.Answers[0].Content, easyGeneralKnowledge);
                 Assert.Equal(Question.QuestionType.MultipleChoice, q.Type);
                 Assert.Equal(new[] { true, false, false, false }, q.Answers.Select(a => a.Correct));
             });

@@ -121,20 +121,20 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
                 {
                     Question newQ = new Question()
                     {
-                        Content = item.question,
+                        Content = WebUtility.HtmlDecode(item.question),
                         Type = Question.QuestionType.MultipleChoice,
                     };
 
                     newQ.Answers.Add(new Answer()
                     {
-                        Content = item.correct_answer,
+                        Content = WebUtility.HtmlDecode(item.correct_answer),
                         Correct = true
                     });
 
                     foreach (var iItem in item.incorrect_answers)
                     {
                         Answer newA = new Answer();
-                        newA.Content = iItem;
+                        newA.Content = WebUtility.HtmlDecode(iItem);
                         newA.Correct = false;
                         newQ.Answers.Add(newA);
                     }
