@@ -86,7 +86,7 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void With_the_service_unreachable_the_importer_says_Offline_and_cannot_import()
+        public void With_the_service_unreachable_the_importer_says_so_and_imports_nothing()
         {
             UI.FreshStorage();
             OpenTriviaDBImporter importer = Importer("http://127.0.0.1:9/");
@@ -103,6 +103,24 @@ namespace MumbleTriviaBot.Tests
             Assert.Equal("Offline", status);
             Assert.False(canImport);
             Assert.Contains("OTDBImporter::GetServiceStatus()", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
+
+            // Lost between opening and importing: the importer says so and stays open.
+            importer = Importer(Services.OpenTriviaDB);
+            string shown = null;
+            UI.OnNextForm<OpenTriviaDBImporter>(form =>
+            {
+                typeof(OpenTriviaDBImporter).GetField("API_URL", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, "http://127.0.0.1:9/api.php?");
+                UI.OnNextMessageBox(text => shown = text);
+                UI.Click(form, "btnImport");
+                canImport = form.Visible;
+                form.Close();
+            });
+            importer.ShowDialog();
+
+            Assert.NotNull(shown);
+            Assert.True(canImport);
+            Assert.Empty(importer.ImportedLibrary.QuestionsDB);
+            Assert.Contains("OTDBImporter::GetTrivia()", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
         }
     }
 }

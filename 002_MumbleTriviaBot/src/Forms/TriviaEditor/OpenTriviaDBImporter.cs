@@ -240,7 +240,16 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             if (Storage.OpenTriviaDB_SessionToken != "")
                 url = url + "&token=" + Storage.OpenTriviaDB_SessionToken;
 
-            GetTrivia(url);
+            try
+            {
+                GetTrivia(url);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message, Storage.Localization.CurrentLanguage.msg_ErrorTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Storage.ErrorLogger.LogError("OTDBImporter::GetTrivia() " + ex.Message);
+                return;
+            }
 
             if (!chkTDBImporterMultipleChoices.Checked)
             {
