@@ -116,6 +116,8 @@ namespace MumbleTriviaBot.Tests
             frmMain main = UI.ShowMain();
             CheckedListBox libraries = UI.Field<CheckedListBox>(main, "lbTriviaLibrary");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"), empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string servers = Path.Combine(UI.Dir, "servers.xml"), refused = null;
+            Storage.SaveServers();
             using (var stream = File.Create(empty))
                 new XmlSerializer(typeof(TriviaLibrary)).Serialize(stream, new TriviaLibrary { Name = "Empty" });
             libraries.SelectedIndex = 0;
@@ -142,10 +144,13 @@ namespace MumbleTriviaBot.Tests
             });
             UI.Click(main, "BtnEditTrivia");
 
-            // A file with no questions leaves none of the earlier ones in the list.
+            // A file that holds no library is refused; one with no questions leaves none of the earlier ones in the list.
             int listed = -1;
             UI.OnNextForm<AddNewTriviaLibrary>(editor =>
             {
+                UI.OnNextFileDialog(servers);
+                UI.OnNextMessageBox(text => refused = text);
+                UI.Click(editor, "btnImportTriviaLibrary");
                 UI.OnNextFileDialog(file);
                 UI.Click(editor, "btnImportTriviaLibrary");
                 UI.OnNextFileDialog(empty);
@@ -157,6 +162,7 @@ namespace MumbleTriviaBot.Tests
             File.Delete(file);
             File.Delete(empty);
 
+            Assert.NotNull(refused);
             Assert.Equal(0, listed);
             Storage.TriviaLibrary.LoadLocalTrivias();
             Assert.Equal(new[] { "Capitals European capitals", "Empty " }, Storage.TriviaLibrary.LocalLibraries.Select(x => x.Name + " " + x.Description));

@@ -262,10 +262,19 @@ namespace MumbleTriviaBot.Forms
             {
                 XmlSerializer xmls = new XmlSerializer(typeof(TriviaLibrary));
 
-                using (FileStream fs = new FileStream(openFile.FileName, FileMode.Open))
+                try
                 {
-                    this.currentLib = (TriviaLibrary)xmls.Deserialize(fs);
-                    fs.Close();
+                    using (FileStream fs = new FileStream(openFile.FileName, FileMode.Open))
+                    {
+                        this.currentLib = (TriviaLibrary)xmls.Deserialize(fs);
+                        fs.Close();
+                    }
+                }
+                catch (InvalidOperationException ex)
+                {
+                    MessageBox.Show(ex.Message, Localization.CurrentLanguage.msg_ErrorTitleError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ErrorLogger.LogError("AddNewTriviaLibrary::ImportTriviaLibrary() " + ex.Message);
+                    return;
                 }
 
                 tbTriviaName.Text = currentLib.Name;
