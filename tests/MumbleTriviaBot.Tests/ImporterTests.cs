@@ -107,18 +107,19 @@ namespace MumbleTriviaBot.Tests
             // Lost between opening and importing: the importer says so and stays open.
             importer = Importer(Services.OpenTriviaDB);
             string shown = null;
+            bool stayedOpen = false;
             UI.OnNextForm<OpenTriviaDBImporter>(form =>
             {
                 typeof(OpenTriviaDBImporter).GetField("API_URL", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, "http://127.0.0.1:9/api.php?");
                 UI.OnNextMessageBox(text => shown = text);
                 UI.Click(form, "btnImport");
-                canImport = form.Visible;
+                stayedOpen = form.Visible;
                 form.Close();
             });
             importer.ShowDialog();
 
             Assert.NotNull(shown);
-            Assert.True(canImport);
+            Assert.True(stayedOpen);
             Assert.Empty(importer.ImportedLibrary.QuestionsDB);
             Assert.Contains("OTDBImporter::GetTrivia()", File.ReadAllLines(Path.Combine(UI.Dir, "Logs", "ApplicationLog.txt")).Last());
         }
