@@ -279,10 +279,6 @@ namespace MumbleTriviaBot.Forms
 
                 tbTriviaName.Text = currentLib.Name;
                 tbTriviaDesc.Text = currentLib.Description;
-            }
-
-            if (File.Exists(openFile.FileName))
-            {
                 UpdateUIControls();
             }
         }
