@@ -481,8 +481,7 @@ namespace MumbleTriviaBot.Core
 
             if(repeat)
             {
-                int tmpShuffled = shuffledIndex - 1;
-                lastQuestion = TriviaMgr.ActiveTriviaLib.QuestionsDB[shuffledOrder[tmpShuffled]];
+                lastQuestion = TriviaMgr.ActiveTriviaLib.QuestionsDB[shuffledOrder[shuffledIndex - 1]];
             }
             else
             {

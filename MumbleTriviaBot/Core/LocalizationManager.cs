@@ -17,9 +17,8 @@ namespace MumbleTriviaBot.Core
         {
             if (!Directory.Exists(Application.StartupPath + "/Languages/")) { Directory.CreateDirectory(Application.StartupPath + "/Languages/"); }
             string[] files = Directory.GetFiles(Application.StartupPath + "/Languages/");
-            for (int i = 0; i < files.Length; i++)
+            foreach (string filename in files)
             {
-                string filename = files[i];
                 if (File.Exists(filename))
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(LocalizationFile));
@@ -221,9 +220,7 @@ namespace MumbleTriviaBot.Core
         public void SerializeAndOverwriteBuiltInLanguages()
         {
             LocalizationFile engLang = new LocalizationFile();
-            LocalizationFile srpLang = new LocalizationFile();
-
-            srpLang = GetSerbianLanguage();
+            LocalizationFile srpLang = GetSerbianLanguage();
 
             if (!Directory.Exists(Application.StartupPath + "/Languages/"))
             {

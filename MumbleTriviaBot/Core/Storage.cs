@@ -13,9 +13,7 @@ namespace MumbleTriviaBot.Core
         public void LogError(string msg)
         {
             if (!Directory.Exists(Application.StartupPath + "/Logs/")) { Directory.CreateDirectory(Application.StartupPath + "/Logs/"); }
-            string log = "";
-
-            log += DateTime.Now.ToString() + " " + msg + Environment.NewLine;
+            string log = DateTime.Now.ToString() + " " + msg + Environment.NewLine;
 
             File.AppendAllText(Application.StartupPath + "/Logs/ApplicationLog.txt", log);
         }

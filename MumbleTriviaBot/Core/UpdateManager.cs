@@ -11,14 +11,12 @@ namespace MumbleTriviaBot.Core
         public static void CheckForUpdates(bool silent = false)
         {            
             UpdateData updateData = null;
-            string _url = SensitiveData.UpdateServerURL;
-            
             XmlSerializer xs = new XmlSerializer(typeof(UpdateData));
 
             WebClient wc = new WebClient();
             try
             {
-                StringReader stread = new StringReader(wc.DownloadString(_url));
+                StringReader stread = new StringReader(wc.DownloadString(SensitiveData.UpdateServerURL));
                 updateData = (UpdateData)xs.Deserialize(stread);
             }
             catch (Exception e)
