@@ -18,7 +18,7 @@ namespace MumbleTriviaBot
         GameManager gameManager;
         ServerInfo connectedServer = new ServerInfo();
         string connectionStatusVar = "";
-        MumbleTriviaBot.Core.MumbleClient Client;
+        MumbleClient Client;
 
         public frmMain()
         {

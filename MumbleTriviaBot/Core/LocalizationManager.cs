@@ -32,7 +32,7 @@ namespace MumbleTriviaBot.Core
                             fs.Close();                           
                         }
                     }
-                    catch (Exception e) { };
+                    catch (Exception) { }
                 }
             }
         }
