@@ -43,14 +43,14 @@ namespace MumbleTriviaBot.Tests
                 categoryCount = UI.Field<Label>(form, "lblSelectedCategoryQuestionCnt").Text;
                 UI.Field<ComboBox>(form, "cbDifficulty").SelectedIndex = 1;
                 UI.Field<NumericUpDown>(form, "numNumOfQuestions").Value = 5;
-                UI.Field<CheckBox>(form, "chkTDBImporterMultipleChoices").Checked = true;
+                UI.Field<CheckBox>(form, "chkTDBImporterImportMultiple").Checked = true;
                 // The third import finds the token spent (all 10 easy questions given): it is reset, and the fourth imports again.
                 for (int i = 0; i < 4; i++)
                 {
                     UI.OnNextMessageBox(messages.Add);
                     UI.Click(form, "btnImport");
                 }
-                UI.Field<CheckBox>(form, "chkTDBImporterMultipleChoices").Checked = false;
+                UI.Field<CheckBox>(form, "chkTDBImporterImportMultiple").Checked = false;
                 UI.Click(form, "btnImport");
             });
             importer.ShowDialog();

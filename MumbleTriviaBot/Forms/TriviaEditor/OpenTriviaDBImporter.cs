@@ -31,7 +31,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
         private Label lblTDBImporterNumberOfQuestions;
         private NumericUpDown numNumOfQuestions;
         private Label lblSelectedCategoryQuestionCnt;
-        private CheckBox chkTDBImporterMultipleChoices;
+        private CheckBox chkTDBImporterImportMultiple;
 
         #region API URL
 
@@ -172,7 +172,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             lblTDBImporterNumberOfQuestions.Text = Localization.frmOTDBImporter_lblNumOfQuestions;
             lblTDBImporterCategory.Text = Localization.frmOTDBImporter_lblCategory;
             lblTDBImporterDifficulty.Text = Localization.frmOTDBImporter_lblDifficulty;
-            chkTDBImporterMultipleChoices.Text = Localization.frmOTDBImporter_chkImportMultiple;
+            chkTDBImporterImportMultiple.Text = Localization.frmOTDBImporter_chkImportMultiple;
             btnImport.Text = Localization.frmOTDBImporter_btnImport;
         }
 
@@ -251,7 +251,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
                 return;
             }
 
-            if (!chkTDBImporterMultipleChoices.Checked)
+            if (!chkTDBImporterImportMultiple.Checked)
             {
                 Close();
             }
@@ -300,7 +300,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             this.lblTDBImporterNumberOfQuestions = new Label();
             this.numNumOfQuestions = new NumericUpDown();
             this.lblSelectedCategoryQuestionCnt = new Label();
-            this.chkTDBImporterMultipleChoices = new CheckBox();
+            this.chkTDBImporterImportMultiple = new CheckBox();
             ((ISupportInitialize)(this.numNumOfQuestions)).BeginInit();
             this.SuspendLayout();
             // 
@@ -448,22 +448,22 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             this.lblSelectedCategoryQuestionCnt.TabIndex = 12;
             this.lblSelectedCategoryQuestionCnt.Text = "0";
             // 
-            // chkTDBImporterMultipleChoices
+            // chkTDBImporterImportMultiple
             // 
-            this.chkTDBImporterMultipleChoices.AutoSize = true;
-            this.chkTDBImporterMultipleChoices.Location = new Point(126, 184);
-            this.chkTDBImporterMultipleChoices.Name = "chkTDBImporterMultipleChoices";
-            this.chkTDBImporterMultipleChoices.Size = new Size(125, 17);
-            this.chkTDBImporterMultipleChoices.TabIndex = 13;
-            this.chkTDBImporterMultipleChoices.Text = "Import Multiple Times";
-            this.chkTDBImporterMultipleChoices.UseVisualStyleBackColor = true;
+            this.chkTDBImporterImportMultiple.AutoSize = true;
+            this.chkTDBImporterImportMultiple.Location = new Point(126, 184);
+            this.chkTDBImporterImportMultiple.Name = "chkTDBImporterImportMultiple";
+            this.chkTDBImporterImportMultiple.Size = new Size(125, 17);
+            this.chkTDBImporterImportMultiple.TabIndex = 13;
+            this.chkTDBImporterImportMultiple.Text = "Import Multiple Times";
+            this.chkTDBImporterImportMultiple.UseVisualStyleBackColor = true;
             // 
             // OpenTriviaDBImporter
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(354, 257);
-            this.Controls.Add(this.chkTDBImporterMultipleChoices);
+            this.Controls.Add(this.chkTDBImporterImportMultiple);
             this.Controls.Add(this.lblSelectedCategoryQuestionCnt);
             this.Controls.Add(this.numNumOfQuestions);
             this.Controls.Add(this.lblTDBImporterNumberOfQuestions);
