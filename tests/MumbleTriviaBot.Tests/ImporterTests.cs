@@ -30,7 +30,8 @@ namespace MumbleTriviaBot.Tests
         {
             UI.FreshStorage();
             OpenTriviaDBImporter importer = Importer(Services.OpenTriviaDB);
-            string status = null, total = null, categoryCount = null;
+            string status = null, total = null, categoryCount = null, refused = null;
+            bool stayedOpen = false;
             string[] categories = null;
             var messages = new List<string>();
             UI.OnNextForm<OpenTriviaDBImporter>(form =>
@@ -44,13 +45,21 @@ namespace MumbleTriviaBot.Tests
                 UI.Field<ComboBox>(form, "cbDifficulty").SelectedIndex = 1;
                 UI.Field<NumericUpDown>(form, "numNumOfQuestions").Value = 5;
                 UI.Field<CheckBox>(form, "chkTDBImporterImportMultiple").Checked = true;
-                // The third import finds the token spent (all 10 easy questions given): it is reset, and the fourth imports again.
+                // The third import finds the token spent (all 10 easy questions given): it is reset and the questions asked for again.
+                // The fourth comes with a token that has expired: a new one is requested and the questions asked for again.
                 for (int i = 0; i < 4; i++)
                 {
+                    if (i == 3) Storage.OpenTriviaDB_SessionToken = "expired";
                     UI.OnNextMessageBox(messages.Add);
                     UI.Click(form, "btnImport");
                 }
                 UI.Field<CheckBox>(form, "chkTDBImporterImportMultiple").Checked = false;
+                // More questions than the service has: nothing is imported, the importer says so and stays open.
+                UI.Field<NumericUpDown>(form, "numNumOfQuestions").Value = 50;
+                UI.OnNextMessageBox(text => refused = text);
+                UI.Click(form, "btnImport");
+                stayedOpen = form.Visible;
+                UI.Field<NumericUpDown>(form, "numNumOfQuestions").Value = 5;
                 UI.Click(form, "btnImport");
             });
             importer.ShowDialog();
@@ -59,13 +68,15 @@ namespace MumbleTriviaBot.Tests
             Assert.Equal("24", total);
             Assert.Equal(new[] { "Any Category", "General Knowledge", "Science & Nature", "Geography" }, categories);
             Assert.Equal("13", categoryCount);
-            Assert.Equal(new[] { "5", "10", "10", "15" }, messages.Select(m => Regex.Match(m, @"Library now has (\d+) questions").Groups[1].Value));
+            Assert.Equal(new[] { "5", "10", "15", "20" }, messages.Select(m => Regex.Match(m, @"Library now has (\d+) questions").Groups[1].Value));
+            Assert.Equal("Open Trivia DB returned no questions for this query. Nothing was imported.", refused);
+            Assert.True(stayedOpen);
             Assert.False(importer.Visible);
 
             List<Question> imported = importer.ImportedLibrary.QuestionsDB;
             var easyGeneralKnowledge = JObject.Parse(File.ReadAllText(Path.Combine(UI.Dir, "../../../../../stubs/opentdb/questions.json")))["questions"]
                 .Where(q => (int)q["category"] == 1 && (string)q["difficulty"] == "easy").Select(q => q["question"] + " " + q["correct_answer"]);
-            Assert.Equal(20, imported.Count);
+            Assert.Equal(25, imported.Count);
             Assert.Equal(10, imported.Select(q => q.Content).Distinct().Count());
             Assert.All(imported, q =>
             {

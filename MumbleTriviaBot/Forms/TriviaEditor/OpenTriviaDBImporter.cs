@@ -103,7 +103,7 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             lblTotalQuestion.Text = CategoryInfo.overall.total_num_of_verified_questions.ToString();
         }
 
-        private void GetTrivia(string url)
+        private bool GetTrivia(string url, bool retry = true)
         {
             TDB_TriviaLibrary trivias = new TDB_TriviaLibrary();
             string JSON = "";
@@ -145,22 +145,25 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
             else if (trivias.response_code == 1)
             {
                 // No Question Matched The Requested Query
-                return;
+                return false;
             }
             else if (trivias.response_code == 3)
             {
-                // Session token does not exist
+                // Session token does not exist: ask again once with a new one
+                string expiredToken = Storage.OpenTriviaDB_SessionToken;
                 Storage.OpenTriviaDB_SessionToken = "";
                 RequestToken(false);
-                return;
+                return retry && GetTrivia(url.Replace("token=" + expiredToken, "token=" + Storage.OpenTriviaDB_SessionToken), false);
             }
             else if (trivias.response_code == 4)
             {
                 // Session token has returned all possible questions for the specified query.
-                // Reset the Token
+                // Reset the Token and ask again once
                 RequestToken(true);
-                return;
+                return retry && GetTrivia(url, false);
             }
+
+            return trivias.response_code == 0;
         }
 
         private void ApplyLocalization()
@@ -242,7 +245,11 @@ namespace MumbleTriviaBot.Forms.TriviaEditor
 
             try
             {
-                GetTrivia(url);
+                if (!GetTrivia(url))
+                {
+                    MessageBox.Show("Open Trivia DB returned no questions for this query. Nothing was imported.", Storage.Localization.CurrentLanguage.msg_ErrorTitleWhoops, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
             }
             catch (WebException ex)
             {
