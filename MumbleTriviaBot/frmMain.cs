@@ -172,9 +172,11 @@ namespace MumbleTriviaBot
         {
             if (lbTriviaLibrary.SelectedIndex <= -1) return;
 
-            AddNewTriviaLibrary frm = new AddNewTriviaLibrary(Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex]);
+            // The list leaves out libraries without a name: its positions count the named ones only
+            Data.TriviaLibrary curLibrary = Storage.TriviaLibrary.LocalLibraries.FindAll(x => x.Name != null)[lbTriviaLibrary.SelectedIndex];
+            AddNewTriviaLibrary frm = new AddNewTriviaLibrary(curLibrary);
             frm.ShowDialog();
-            if (frm.isValidated) Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex] = frm.currentLib;
+            if (frm.isValidated) Storage.TriviaLibrary.LocalLibraries[Storage.TriviaLibrary.LocalLibraries.IndexOf(curLibrary)] = frm.currentLib;
             Storage.TriviaLibrary.SaveLocalTrivia();
             RefreshTrivias();
         }
@@ -182,7 +184,7 @@ namespace MumbleTriviaBot
         private void BtnRemoveTrivia_Click(object sender, EventArgs e)
         {
             if (lbTriviaLibrary.SelectedIndex <= -1) return;
-            Data.TriviaLibrary curLibrary = Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex];
+            Data.TriviaLibrary curLibrary = Storage.TriviaLibrary.LocalLibraries.FindAll(x => x.Name != null)[lbTriviaLibrary.SelectedIndex];
 
             if (MessageBox.Show(
                Storage.Localization.CurrentLanguage.frmMain_msg_RemoveTriviaConfirmation_1 + curLibrary.Name + " ?", 
@@ -211,13 +213,13 @@ namespace MumbleTriviaBot
         private void LbTriviaLibrary_ItemCheck(object sender, ItemCheckEventArgs e)
         {
 
-            if (lbTriviaLibrary.SelectedIndex > -1 && lbTriviaLibrary.SelectedItem.ToString() == Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex].Name)
+            if (lbTriviaLibrary.SelectedIndex > -1 && lbTriviaLibrary.SelectedItem.ToString() == Storage.TriviaLibrary.LocalLibraries.FindAll(x => x.Name != null)[lbTriviaLibrary.SelectedIndex].Name)
             {
                 bool isChecked = false;
                 if (e.NewValue == CheckState.Checked) isChecked = true;
                 else if (e.NewValue == CheckState.Unchecked) isChecked = false;
 
-                Storage.TriviaLibrary.LocalLibraries[lbTriviaLibrary.SelectedIndex].isEnabled = isChecked;
+                Storage.TriviaLibrary.LocalLibraries.FindAll(x => x.Name != null)[lbTriviaLibrary.SelectedIndex].isEnabled = isChecked;
             }
         }
 

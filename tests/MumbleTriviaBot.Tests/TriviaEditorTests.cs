@@ -42,6 +42,8 @@ namespace MumbleTriviaBot.Tests
         public void A_library_built_with_the_dialogs_is_saved_enabled_and_removed()
         {
             UI.FreshStorage();
+            // A stored library without a name is not listed, and the listed ones still stand for themselves.
+            Storage.TriviaLibrary.LocalLibraries.Add(new TriviaLibrary());
             frmMain main = UI.ShowMain();
             int found = -1;
             UI.OnNextForm<AddNewTriviaLibrary>(editor =>
@@ -88,10 +90,10 @@ namespace MumbleTriviaBot.Tests
             Assert.Equal(new[] { "Mixed" }, libraries.Items.Cast<string>());
             libraries.SelectedIndex = 0;
             libraries.SetItemChecked(0, true);
-            Assert.True(Storage.TriviaLibrary.LocalLibraries[0].isEnabled);
+            Assert.True(Storage.TriviaLibrary.LocalLibraries[1].isEnabled);
 
             Storage.TriviaLibrary.LoadLocalTrivias();
-            TriviaLibrary saved = Storage.TriviaLibrary.LocalLibraries.Single();
+            TriviaLibrary saved = Storage.TriviaLibrary.LocalLibraries[1];
             Assert.Equal(new[] { "Spell dog LiteralStringAnswer dog+", "Which is the capital of France? MultipleChoice Paris+ Madrid-" },
                 saved.QuestionsDB.Select(q => q.Content + " " + q.Type + string.Concat(q.Answers.Select(a => " " + a.Content + (a.Correct ? "+" : "-")))).OrderBy(x => x));
 
@@ -102,7 +104,7 @@ namespace MumbleTriviaBot.Tests
             Assert.Equal("Do you really want to remove Mixed ?", asked);
             Assert.Empty(libraries.Items);
             Storage.TriviaLibrary.LoadLocalTrivias();
-            Assert.Empty(Storage.TriviaLibrary.LocalLibraries);
+            Assert.Null(Storage.TriviaLibrary.LocalLibraries.Single().Name);
             main.Close();
         }
 
@@ -112,6 +114,7 @@ namespace MumbleTriviaBot.Tests
             UI.FreshStorage();
             TriviaLibrary capitals = UI.Library("Capitals", Question.QuestionType.MultipleChoice, "Which is the capital of France?", "Paris", "Rome");
             capitals.Description = "European capitals";
+            Storage.TriviaLibrary.LocalLibraries.Add(new TriviaLibrary { Description = "No name" });
             Storage.TriviaLibrary.LocalLibraries.Add(capitals);
             frmMain main = UI.ShowMain();
             CheckedListBox libraries = UI.Field<CheckedListBox>(main, "lbTriviaLibrary");
@@ -165,11 +168,11 @@ namespace MumbleTriviaBot.Tests
             Assert.NotNull(refused);
             Assert.Equal(0, listed);
             Storage.TriviaLibrary.LoadLocalTrivias();
-            Assert.Equal(new[] { "Capitals European capitals", "Empty " }, Storage.TriviaLibrary.LocalLibraries.Select(x => x.Name + " " + x.Description));
-            Question question = Storage.TriviaLibrary.LocalLibraries[0].QuestionsDB.Single();
+            Assert.Equal(new[] { " No name", "Capitals European capitals", "Empty " }, Storage.TriviaLibrary.LocalLibraries.Select(x => x.Name + " " + x.Description));
+            Question question = Storage.TriviaLibrary.LocalLibraries[1].QuestionsDB.Single();
             Assert.Equal("Which is the capital of France?", question.Content);
             Assert.Equal(new[] { "Paris True", "Rome False" }, question.Answers.Select(a => a.Content + " " + a.Correct));
-            Assert.Empty(Storage.TriviaLibrary.LocalLibraries[1].QuestionsDB);
+            Assert.Empty(Storage.TriviaLibrary.LocalLibraries[2].QuestionsDB);
             main.Close();
         }
     }
