@@ -35,6 +35,9 @@ namespace MumbleTriviaBot.Core
 
         List<Tuple<int, string>> ProximityAnswers = new List<Tuple<int, string>>();
 
+        // Chat messages are handled on threads of their own and the countdown on the timer's: one at a time
+        object gameLock = new object();
+
         public GameManager()
         {
             CountDownTimer.Elapsed += CountDownTimer_Elapsed;
@@ -44,14 +47,17 @@ namespace MumbleTriviaBot.Core
 
         private void CountDownTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if(proximityTimer >0)
+            lock (gameLock)
             {
-                proximityTimer--;
-            }
-            else if(proximityTimer == 0)
-            {
-                CountDownTimer.Enabled = false;
-                ProcessAnswerScore(true);
+                if(proximityTimer >0)
+                {
+                    proximityTimer--;
+                }
+                else if(proximityTimer == 0)
+                {
+                    CountDownTimer.Enabled = false;
+                    ProcessAnswerScore(true);
+                }
             }
         }
 
@@ -60,7 +66,7 @@ namespace MumbleTriviaBot.Core
 
         public void ProcessCommand(string command, string user)
         {
-            this.temporaryOutput.Invoke(new Action(() =>
+            this.temporaryOutput.BeginInvoke(new Action(() =>
             {
                 temporaryOutput.AppendText(Environment.NewLine + "[User] " + user + ": " + command);
             }));
@@ -75,250 +81,253 @@ namespace MumbleTriviaBot.Core
                 return;
             }
 
-            if(command == "/about")
+            lock (gameLock)
             {
-                Print("<br />Mumble Trivia Bot " + Program.VERSION + "<br />" + Program.RELEASE_DATE + "<br /> Created by Ixdevo.net");
-                return;
-            }
-
-            if(command == "/help")
-            {
-                Print("Mumble Trivia Bot Commands : <br />!Start - Starts a new game <br />!Stop - Stops the current game <br />!Scores - Shows session scores <br />!ServerScores - Shows server scores <br />!Repeat - Repeats the last question <br />/help - Shows this help <br />/about - Shows more info about the bot");
-                return;
-            }
-
-
-               //////////////////////////////////////////////
-              //////     Game Manager Commands        //////
-             //////////////////////////////////////////////
-
-
-
-            if(command.ToLower() == "!start")
-            {
-                if(gameState == GameState.Idle)
+                if(command == "/about")
                 {
-                    int EnabledTrivia = TriviaMgr.LocalLibraries.Where(x => x.isEnabled).Count();
-                    if (EnabledTrivia > 0)
+                    Print("<br />Mumble Trivia Bot " + Program.VERSION + "<br />" + Program.RELEASE_DATE + "<br /> Created by Ixdevo.net");
+                    return;
+                }
+
+                if(command == "/help")
+                {
+                    Print("Mumble Trivia Bot Commands : <br />!Start - Starts a new game <br />!Stop - Stops the current game <br />!Scores - Shows session scores <br />!ServerScores - Shows server scores <br />!Repeat - Repeats the last question <br />/help - Shows this help <br />/about - Shows more info about the bot");
+                    return;
+                }
+
+
+                   //////////////////////////////////////////////
+                  //////     Game Manager Commands        //////
+                 //////////////////////////////////////////////
+
+
+
+                if(command.ToLower() == "!start")
+                {
+                    if(gameState == GameState.Idle)
                     {
-                        gameState = GameState.ChoosingTrivia;
-                        Print("Please select an trivia library by its number, or write !all for mixed trivias");
-                        Print("------");
-                        int indx = 0;
-                        foreach (var TriviaLib in TriviaMgr.LocalLibraries)
+                        int EnabledTrivia = TriviaMgr.LocalLibraries.Where(x => x.isEnabled).Count();
+                        if (EnabledTrivia > 0)
                         {
-                            if (TriviaLib.isEnabled)
+                            gameState = GameState.ChoosingTrivia;
+                            Print("Please select an trivia library by its number, or write !all for mixed trivias");
+                            Print("------");
+                            int indx = 0;
+                            foreach (var TriviaLib in TriviaMgr.LocalLibraries)
                             {
-                                Print(indx + ". " + TriviaLib.Name);
-                                indx++;
+                                if (TriviaLib.isEnabled)
+                                {
+                                    Print(indx + ". " + TriviaLib.Name);
+                                    indx++;
+                                }
                             }
+                        }
+                        else
+                        {
+                            Print("There are currently no Enabled Trivias.");
+                            gameState = GameState.Idle;
+                        }
+                    }
+                    else if (gameState == GameState.WaitingForTriviaAnswer)
+                    {
+                        gameState = GameState.WaitingForNewGameConfirmation;
+                        storedGameState = GameState.WaitingForTriviaAnswer;
+                        Print("This will stop the current game. Do you want to Start a new game?" + Environment.NewLine + "Write !Yes or !No");
+                    }
+                    else if (gameState == GameState.ChoosingTrivia)
+                    {
+                        gameState = GameState.Idle;
+                        ProcessCommand("!start", "RootBotMaster");
+                    }
+                }
+
+                else if (command.ToLower() == "!stop")
+                {
+                    if (gameState == GameState.WaitingForTriviaAnswer)
+                    {
+                       gameState = GameState.WaitingForGameEndConfirmation;
+                       storedGameState = GameState.WaitingForTriviaAnswer;
+                       Print("This will stop the current game. Are you sure?" + Environment.NewLine + "Write !Yes or !No");
+                    }
+                }
+
+                else if (command.ToLower() == "!yes")
+                {
+                    if (gameState == GameState.WaitingForNewGameConfirmation)
+                    {
+                        CountDownTimer.Enabled = false;
+                        gameState = GameState.Idle;
+                        ProcessCommand("!start", "RootBotMaster");
+                    }
+                    else if (gameState == GameState.WaitingForGameEndConfirmation)
+                    {
+                        CountDownTimer.Enabled = false;
+                        EndOfTrivia(true);
+                    }
+                }
+
+                else if (command.ToLower() == "!no")
+                {
+                    if((gameState == GameState.WaitingForNewGameConfirmation || gameState == GameState.WaitingForGameEndConfirmation) && storedGameState != GameState.None)
+                    {
+                        gameState = storedGameState;
+                        storedGameState= GameState.None;
+                    }
+                }
+                else if(command.ToLower() == "!serverscores")
+                {
+                    if (Storage.ConnectedServer.ServerScores.Count > 0)
+                    {
+                        Print(Storage.ConnectedServer.ServerLabel + " Scores : ");
+
+                        foreach(var sc in Storage.ConnectedServer.ServerScores)
+                        {
+                            Print(sc.UserName + " : " + sc.Score.ToString());
                         }
                     }
                     else
                     {
-                        Print("There are currently no Enabled Trivias.");
-                        gameState = GameState.Idle;
-                    }
-                }
-                else if (gameState == GameState.WaitingForTriviaAnswer)
-                {
-                    gameState = GameState.WaitingForNewGameConfirmation;
-                    storedGameState = GameState.WaitingForTriviaAnswer;
-                    Print("This will stop the current game. Do you want to Start a new game?" + Environment.NewLine + "Write !Yes or !No");
-                }
-                else if (gameState == GameState.ChoosingTrivia)
-                {
-                    gameState = GameState.Idle;
-                    ProcessCommand("!start", "RootBotMaster");
-                }
-            }
-
-            else if (command.ToLower() == "!stop")
-            {
-                if (gameState == GameState.WaitingForTriviaAnswer)
-                {
-                   gameState = GameState.WaitingForGameEndConfirmation;
-                   storedGameState = GameState.WaitingForTriviaAnswer;
-                   Print("This will stop the current game. Are you sure?" + Environment.NewLine + "Write !Yes or !No");
-                }
-            }
-
-            else if (command.ToLower() == "!yes")
-            {
-                if (gameState == GameState.WaitingForNewGameConfirmation)
-                {
-                    CountDownTimer.Enabled = false;
-                    gameState = GameState.Idle;
-                    ProcessCommand("!start", "RootBotMaster");
-                }
-                else if (gameState == GameState.WaitingForGameEndConfirmation)
-                {
-                    CountDownTimer.Enabled = false;
-                    EndOfTrivia(true);
-                }
-            }
-
-            else if (command.ToLower() == "!no")
-            {
-                if((gameState == GameState.WaitingForNewGameConfirmation || gameState == GameState.WaitingForGameEndConfirmation) && storedGameState != GameState.None)
-                {
-                    gameState = storedGameState;
-                    storedGameState= GameState.None;
-                }
-            }
-            else if(command.ToLower() == "!serverscores")
-            {
-                if (Storage.ConnectedServer.ServerScores.Count > 0)
-                {
-                    Print(Storage.ConnectedServer.ServerLabel + " Scores : ");
-
-                    foreach(var sc in Storage.ConnectedServer.ServerScores)
-                    {
-                        Print(sc.UserName + " : " + sc.Score.ToString());
-                    }
-                }
-                else
-                {
-                    Print("There is no Score data for this server.");
-                }
-
-            }
-            else if (command.ToLower() == "!scores")
-            {
-                if(sessionStats.localUserScore.Count > 0)
-                {
-
-                    Print("Session Scores : ");
-
-                    foreach(var scr in sessionStats.localUserScore)
-                    {
-                        Print(scr.UserName + " : " + scr.Score.ToString());
-                    }
-                }
-                else
-                {
-                    Print("There is no score data for the current session.");
-                }
-            }
-            else
-            {
-                if(gameState == GameState.WaitingForTriviaAnswer)
-                {
-                    if(command.ToLower() == "!repeat") //“Can you tell again, what was the question?"
-                    {
-                        AskNextQuestion(true);
+                        Print("There is no Score data for this server.");
                     }
 
-                   else if (lastQuestion.Type == Question.QuestionType.MultipleChoice) //if its not repeat command, then its an possible answer :) 
+                }
+                else if (command.ToLower() == "!scores")
+                {
+                    if(sessionStats.localUserScore.Count > 0)
                     {
-                        int inputAnswer;
 
-                        if(int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputAnswer))
+                        Print("Session Scores : ");
+
+                        foreach(var scr in sessionStats.localUserScore)
                         {
-                            if(inputAnswer > 0 && inputAnswer <= lastQuestion.Answers.Count)
+                            Print(scr.UserName + " : " + scr.Score.ToString());
+                        }
+                    }
+                    else
+                    {
+                        Print("There is no score data for the current session.");
+                    }
+                }
+                else
+                {
+                    if(gameState == GameState.WaitingForTriviaAnswer)
+                    {
+                        if(command.ToLower() == "!repeat") //“Can you tell again, what was the question?"
+                        {
+                            AskNextQuestion(true);
+                        }
+
+                       else if (lastQuestion.Type == Question.QuestionType.MultipleChoice) //if its not repeat command, then its an possible answer :) 
+                        {
+                            int inputAnswer;
+
+                            if(int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputAnswer))
                             {
-                                if(lastQuestion.Answers[inputAnswer-1].Correct)
+                                if(inputAnswer > 0 && inputAnswer <= lastQuestion.Answers.Count)
                                 {
-                                    ProcessAnswerScore(true, user,1);
+                                    if(lastQuestion.Answers[inputAnswer-1].Correct)
+                                    {
+                                        ProcessAnswerScore(true, user,1);
+                                    }
+                                    else
+                                    {
+                                        ProcessAnswerScore(false, user, 0);
+                                    }
                                 }
                                 else
                                 {
-                                    ProcessAnswerScore(false, user, 0);
+                                    Print("Answer " + command + " doesn't exist. Try again");
                                 }
                             }
                             else
                             {
                                 Print("Answer " + command + " doesn't exist. Try again");
                             }
-                        }
-                        else
-                        {
-                            Print("Answer " + command + " doesn't exist. Try again");
+
                         }
 
-                    }
-
-                    else if(lastQuestion.Type == Question.QuestionType.LiteralStringAnswer)
-                    {
-                        if (command.ToLower() == lastQuestion.Answers[0].Content.ToLower())
+                        else if(lastQuestion.Type == Question.QuestionType.LiteralStringAnswer)
                         {
-                            ProcessAnswerScore(true, user, 1);
-                        }
-                        else
-                        {
-                            ProcessAnswerScore(false, user, 0);
-                        }
-                    }
-
-                    else if(lastQuestion.Type == Question.QuestionType.ProximityAnswer && proximityTimer >0)
-                    {
-                        bool isduplicate = false;
-                       foreach(var tpl in ProximityAnswers)
-                        {
-                            if(tpl.Item2 == user)
+                            if (command.ToLower() == lastQuestion.Answers[0].Content.ToLower())
                             {
-                                //User can only answer once in proximity
-                                isduplicate = true;
-                                break;
-                            }
-                        }
-
-                       if(!isduplicate)
-                        {
-                            int inputAnswer;
-
-                            if (int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputAnswer))
-                            {
-                                ProximityAnswers.Add(new Tuple<int, string>(inputAnswer, user));
+                                ProcessAnswerScore(true, user, 1);
                             }
                             else
                             {
-                                Print("Sorry " + user + ", your answer is not a number");
+                                ProcessAnswerScore(false, user, 0);
+                            }
+                        }
+
+                        else if(lastQuestion.Type == Question.QuestionType.ProximityAnswer && proximityTimer >0)
+                        {
+                            bool isduplicate = false;
+                           foreach(var tpl in ProximityAnswers)
+                            {
+                                if(tpl.Item2 == user)
+                                {
+                                    //User can only answer once in proximity
+                                    isduplicate = true;
+                                    break;
+                                }
+                            }
+
+                           if(!isduplicate)
+                            {
+                                int inputAnswer;
+
+                                if (int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputAnswer))
+                                {
+                                    ProximityAnswers.Add(new Tuple<int, string>(inputAnswer, user));
+                                }
+                                else
+                                {
+                                    Print("Sorry " + user + ", your answer is not a number");
+                                }
                             }
                         }
                     }
-                }
 
-                if(gameState == GameState.ChoosingTrivia)
-                {
-                    if(command.ToLower() == "!all")
+                    if(gameState == GameState.ChoosingTrivia)
                     {
-                        Print("Mixed trivia selected.");
-                        StartNewGame(true);
-                        gameState = GameState.WaitingForTriviaAnswer;
-                    }
-                    else
-                    {
-                        int inputTriviaIndex;
-                        if (int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputTriviaIndex))
+                        if(command.ToLower() == "!all")
                         {
-                            List<TriviaLibrary> enabledLibraries = TriviaMgr.LocalLibraries.Where(x => x.isEnabled).ToList();
-                            if (inputTriviaIndex <= enabledLibraries.Count - 1)
+                            Print("Mixed trivia selected.");
+                            StartNewGame(true);
+                            gameState = GameState.WaitingForTriviaAnswer;
+                        }
+                        else
+                        {
+                            int inputTriviaIndex;
+                            if (int.TryParse(Regex.Replace(command, @"[^.0-9]", ""), out inputTriviaIndex))
                             {
-                                if(enabledLibraries[inputTriviaIndex].isEnabled == true)
+                                List<TriviaLibrary> enabledLibraries = TriviaMgr.LocalLibraries.Where(x => x.isEnabled).ToList();
+                                if (inputTriviaIndex <= enabledLibraries.Count - 1)
                                 {
-                                    TriviaMgr.ActiveTriviaLib = enabledLibraries[inputTriviaIndex];
-                                    gameState = GameState.WaitingForTriviaAnswer;
+                                    if(enabledLibraries[inputTriviaIndex].isEnabled == true)
+                                    {
+                                        TriviaMgr.ActiveTriviaLib = enabledLibraries[inputTriviaIndex];
+                                        gameState = GameState.WaitingForTriviaAnswer;
 
-                                    Print("Trivia " + TriviaMgr.ActiveTriviaLib.Name + " selected! <br /> Questions: " + TriviaMgr.ActiveTriviaLib.QuestionsDB.Count.ToString());
-                                    Thread.Sleep(1000);
-                                    StartNewGame();
+                                        Print("Trivia " + TriviaMgr.ActiveTriviaLib.Name + " selected! <br /> Questions: " + TriviaMgr.ActiveTriviaLib.QuestionsDB.Count.ToString());
+                                        Thread.Sleep(1000);
+                                        StartNewGame();
+                                    }
+                                    else
+                                    {
+                                        Print("Trivia " + command + " doesn't exist. Please try again!");
+                                    }
+                                
                                 }
                                 else
                                 {
                                     Print("Trivia " + command + " doesn't exist. Please try again!");
                                 }
-                                
+                            
                             }
                             else
                             {
-                                Print("Trivia " + command + " doesn't exist. Please try again!");
+                                Print("We can't understand your input. Please write a number of an available trivia.");
                             }
-                            
-                        }
-                        else
-                        {
-                            Print("We can't understand your input. Please write a number of an available trivia.");
                         }
                     }
                 }
@@ -540,7 +549,7 @@ namespace MumbleTriviaBot.Core
             if (!Storage.Config.UseBRHtmlTag) text = text.Replace("<br />", Environment.NewLine);
             Client.SendMessage(text);
 
-            temporaryOutput.Invoke(new Action(() =>
+            temporaryOutput.BeginInvoke(new Action(() =>
             {
                 temporaryOutput.AppendText(Environment.NewLine +text);
             }));

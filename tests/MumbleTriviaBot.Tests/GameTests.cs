@@ -41,6 +41,23 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
+        public void Answers_that_come_together_are_taken_one_at_a_time()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                s.Say("!start", "0. Capitals");
+                s.Say("0", "2. Rome");
+                s.Player.Say("1");
+                s.Player.Say("1");
+                TextBox output = UI.Field<TextBox>(s.Main, "tbOutputLog");
+                UI.PumpUntil(() => output.Text.Split(new[] { "[User] player: 1" }, StringSplitOptions.None).Length == 3, s.Player.Process);
+                // The admin's command waits for the first answer to be scored, while the bot goes on writing to Channel Output.
+                s.Admin("!scores", "player : 1");
+                Assert.Equal(1, s.Player.Heard.Count(line => line == "That answer is correct, player!"));
+            }
+        }
+
+        [Fact]
         public void Admin_command_box_runs_commands_as_BotAdmin()
         {
             using (var s = new BotSession(Capitals()))
