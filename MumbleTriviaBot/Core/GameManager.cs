@@ -454,7 +454,14 @@ namespace MumbleTriviaBot.Core
 
             shuffledIndex = 0;
 
-            AskNextQuestion();
+            if (shuffledIndex == shuffledOrder.Count)
+            {
+                EndOfTrivia();
+            }
+            else
+            {
+                AskNextQuestion();
+            }
         }
 
         private void EndOfTrivia(bool userStopped = false)

@@ -150,16 +150,18 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
-        public void A_library_that_is_not_offered_or_none_enabled_is_refused()
+        public void A_library_that_is_not_offered_or_none_enabled_is_refused_and_an_empty_one_ends_at_once()
         {
             TriviaLibrary disabled = Capitals();
             disabled.isEnabled = false;
-            using (var s = new BotSession(disabled, Capitals()))
+            using (var s = new BotSession(disabled, Capitals(), new TriviaLibrary { Name = "Empty", isEnabled = true }))
             {
-                s.Say("!start", "0. Capitals");
-                s.Say("1", "Trivia 1 doesn't exist. Please try again!");
+                s.Say("!start", "1. Empty");
+                s.Say("2", "Trivia 2 doesn't exist. Please try again!");
                 s.Say("one", "We can't understand your input.");
+                s.Say("1", "You can start a new game using !start");
                 Storage.TriviaLibrary.LocalLibraries[1].isEnabled = false;
+                Storage.TriviaLibrary.LocalLibraries[2].isEnabled = false;
                 s.Say("!start", "There are currently no Enabled Trivias.");
             }
         }
