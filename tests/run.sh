@@ -16,7 +16,7 @@ work="$(mktemp -d)"
 chmod 777 "$work"  # murmurd started as root runs as the user mumble-server
 cat > "$work/murmur.ini" <<INI
 database=$work/murmur.sqlite
-host=127.0.0.1
+host=127.0.0.1 ::1
 port=64740
 serverpassword=trivia
 messagelimit=100

@@ -66,7 +66,7 @@ namespace MumbleTriviaBot.Core
             connection =
                 new MumbleConnection(
                     new IPEndPoint(
-                        Dns.GetHostAddresses(server.Address).First(a => a.AddressFamily == AddressFamily.InterNetwork),
+                        Dns.GetHostAddresses(server.Address).OrderBy(a => a.AddressFamily != AddressFamily.InterNetwork).First(),
                         server.Port), protocol);
 
             connection.Connect(server.Username, StringCipher.Decrypt(server.Password, "REPLACE_WITH_PASSWORD_PASSPHRASE"), new string[0], server.Address);

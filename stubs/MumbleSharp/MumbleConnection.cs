@@ -45,7 +45,7 @@ namespace MumbleSharp
         public void Connect(string username, string password, string[] tokens, string serverName)
         {
             State = ConnectionStates.Connecting;
-            tcp = new TcpClient();
+            tcp = new TcpClient(host.AddressFamily);
             tcp.Connect(host);
             // Mumble servers mostly use self-signed certificates, which clients accept.
             ssl = new SslStream(tcp.GetStream(), false, (sender, certificate, chain, errors) => true);

@@ -203,6 +203,22 @@ namespace MumbleTriviaBot.Tests
         }
 
         [Fact]
+        public void A_server_reached_over_IPv6_only_is_connected_to()
+        {
+            using (var s = new BotSession(Capitals()))
+            {
+                Storage.Servers[0].Address = "::1";
+                Storage.Servers[0].Username = "TriviaBotIPv6";
+                string refused = null;
+                using (UI.OnNextMessageBox(text => refused = text))
+                    UI.Click(s.Main, "btnConnect");
+
+                Assert.Null(refused);
+                s.Say("/help", "!Start - Starts a new game");
+            }
+        }
+
+        [Fact]
         public void Connect_with_no_server_picked_asks_for_one()
         {
             UI.FreshStorage();
